@@ -49,9 +49,16 @@ namespace _6ManyWindow
 
         public void Paste()
         {
-            // Replaces the selection with clipboard RTF, then pastes a bitmap if the clipboard
-            // holds one; both steps run on every paste.
-            this.richTextBox1.SelectedRtf = Clipboard.GetText(TextDataFormat.Rtf);
+            // Replaces the selection with clipboard RTF, or with its plain text where it holds no
+            // RTF, then pastes a bitmap if the clipboard holds one; both steps run on every paste.
+            if (Clipboard.ContainsText(TextDataFormat.Rtf))
+            {
+                this.richTextBox1.SelectedRtf = Clipboard.GetText(TextDataFormat.Rtf);
+            }
+            else
+            {
+                this.richTextBox1.SelectedText = Clipboard.GetText();
+            }
             this.richTextBox1.Paste(DataFormats.GetFormat(DataFormats.Bitmap));
         }
 

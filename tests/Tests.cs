@@ -52,6 +52,10 @@ namespace _6ManyWindow
             Box(form, "Bye   world");
             form.Paste();
             Assert.Equal("Hello world", box.Text.TrimEnd());
+            Clipboard.SetText("Plain");
+            Box(form, "Bye   world");
+            form.Paste();
+            Assert.Equal("Plain world", box.Text.TrimEnd());
         }
 
         [Fact]
