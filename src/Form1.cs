@@ -72,7 +72,7 @@ namespace _6ManyWindow
             this.сохранитьToolStripMenuItem.Click += new EventHandler(this.сохранитьToolStripMenuItem_Click);
             this.openFileDialog1.Filter = "Файлы RTF|*.rtf";
             this.saveFileDialog1.Filter = "Файлы RTF|*.rtf";
-            base.ClientSize = new System.Drawing.Size(0x258, 0x190);
+            base.ClientSize = new System.Drawing.Size(600, 400);
             base.Controls.Add(this.menuStrip1);
             base.IsMdiContainer = true;
             base.MainMenuStrip = this.menuStrip1;
