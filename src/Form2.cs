@@ -49,8 +49,9 @@ namespace _6ManyWindow
 
         public void Paste()
         {
-            // Replaces the selection with clipboard RTF, or with its plain text where it holds no
-            // RTF, then pastes a bitmap if the clipboard holds one; both steps run on every paste.
+            // Replaces the selection with clipboard RTF, then pastes a bitmap if the clipboard
+            // holds one; both steps run on every paste.
+            // Where the clipboard holds no RTF, its plain text replaces the selection.
             if (Clipboard.ContainsText(TextDataFormat.Rtf))
             {
                 this.richTextBox1.SelectedRtf = Clipboard.GetText(TextDataFormat.Rtf);
