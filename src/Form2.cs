@@ -19,19 +19,19 @@ namespace _6ManyWindow
             this.InitializeComponent();
         }
 
-        public void Open(string Name)
+        public void Open(string fileName)
         {
             // The title changes only after loading succeeds; if LoadFile throws, the old title
             // stays.
-            this.richTextBox1.LoadFile(Name, RichTextBoxStreamType.RichText);
-            base.Text = Name;
+            this.richTextBox1.LoadFile(fileName, RichTextBoxStreamType.RichText);
+            base.Text = fileName;
         }
 
-        public void Save(string Name)
+        public void Save(string fileName)
         {
             // As in Open, the title changes only after a successful save.
-            this.richTextBox1.SaveFile(Name, RichTextBoxStreamType.RichText);
-            base.Text = Name;
+            this.richTextBox1.SaveFile(fileName, RichTextBoxStreamType.RichText);
+            base.Text = fileName;
         }
 
         public void Cut()
